@@ -1,0 +1,24 @@
+using UnityEngine;
+
+[System.Serializable]
+public class finishcontroller : MonoBehaviour
+{
+	public virtual void  Start (){
+	}
+	
+	public virtual void  Update (){
+	}
+	
+	/// <summary>
+	/// The finish collider is switched off so this fires once. Then the script driving /fordfocus
+	/// is disabled.
+	/// </summary>
+	public virtual void  OnTriggerEnter ( Collider otherObj  ){
+		if (((Component)otherObj).gameObject.tag == "fordfocus") {
+			Debug.Log ("finish");
+			GameObject.Find ("finish").gameObject.collider.enabled = false;
+			((AICar_Script)GameObject.Find ("/fordfocus").GetComponent (typeof(AICar_Script))).enabled = false;
+		}
+	}
+	public virtual void Main (){}
+}

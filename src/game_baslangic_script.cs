@@ -1,0 +1,83 @@
+using UnityEngine;
+
+[System.Serializable]
+public partial class game_baslangic_script : MonoBehaviour
+{
+	public  int GameStart ;
+
+	public  Canvas canvas ;
+
+	public  Canvas canvas2 ;
+
+	public  float countdown = 3.0f ;
+
+	public  int readytogo ;
+
+	public  int fixedupdatelock ;
+
+	public  float localposition_camera_x ;
+
+	public  float localposition_camera_y ;
+
+	public  int camera_animation_played ;
+
+	public  GameObject cameraChange ;
+
+	public  bool starter = true ;
+
+	public  bool end = true ;
+
+	public  bool playcamerasound ;
+
+	public  AudioSource audioCamera ;
+
+	public  float count ;
+
+	/// <summary>
+	/// Awake starts the intro camera animation before any Start runs.
+	/// </summary>
+	public virtual void  Awake (){
+		((Component)Camera.main).animation.Play ();
+		playcamerasound = true;
+	}
+	
+	public virtual void  Start (){
+		canvas.gameObject.SetActive (false);
+		canvas2.gameObject.SetActive (true);
+	}
+	
+	public virtual void  Update (){
+		// Runs once when the intro ends. It sets the fixed start pose and a 340 far plane, turns
+		// on NoiseAndGrain and starts gameStart.
+		if (!((Component)Camera.main).animation.isPlaying && starter) {
+			((Behaviour)((Camera.main.GetComponent ("NoiseAndGrain")) as MonoBehaviour)).enabled = true;
+			((Component)(Transform)((Component)Camera.main).GetComponent (typeof(Transform))).transform.position = new Vector3(237.1f, 4.57f, 936.83f);
+			((Component)(Transform)((Component)Camera.main).GetComponent (typeof(Transform))).transform.rotation = Quaternion.Euler (20.68f, 90f, 0);
+			Camera.main.far = 340f;
+			StartCoroutine_Auto (gameStart ());
+			starter = false;
+		}
+		// NoiseAndGrain stays on about 0.3 s after the intro, then end stops this block.
+		if ((!starter) && end) {
+			count += (Time.deltaTime);
+			if ((count > 0.3f)) {
+				((Behaviour)((Camera.main.GetComponent ("NoiseAndGrain")) as MonoBehaviour)).enabled = false;
+				end = false;
+			}
+		}
+	}
+	
+	/// <summary>
+	/// Each call flips the camera sound: play, then stop, then play.
+	/// </summary>
+	public virtual void  audiocontrol (){
+		if (playcamerasound) {
+			audioCamera.Play ();
+			playcamerasound = false;
+		} else if (!playcamerasound) {
+			audioCamera.Stop ();
+			playcamerasound = true;
+		}
+	}
+	public virtual void Main (){}
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+
+[System.Serializable]
+public class menu_garage_touch: MonoBehaviour {
+    public int garage_button_clicked;
+
+    public virtual void Start() {}
+
+    // Update is called once per frame
+    public virtual void Update() {
+        // Casts a ray from the main camera, up to 1000 units. A touch that begins on this object's
+        // own collider loads scene 5.
+        for (int a = 0; a < Input.touches.Length; a++) {
+            Touch b = new Touch();
+            b = Input.touches[a];
+            Ray d = new Ray();
+            d = Camera.main.ScreenPointToRay(b.position);
+            RaycastHit g = new RaycastHit();
+            RaycastHit r = new RaycastHit();
+            r = g;
+            // Only the first collider along the ray counts, so anything in front of the button
+            // blocks the tap.
+            if (Physics.Raycast(d, out r, 1000f)) {
+                if (r.collider.gameObject == gameObject) {
+                    TouchPhase s = b.phase;
+                    if (s == TouchPhase.Began) {
+
+                        garage_button_clicked = 1;
+                        transform.renderer.material.color = Color.green;
+                        Application.LoadLevel(5);
+                    }
+                    else {}
+                }
+            }
+        }
+    }
+
+    public virtual void Main() {}
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+
+[System.Serializable]
+public class sagagit: MonoBehaviour {
+    public object change_next;
+
+    public garage_car_change garage_car_change;
+
+    public Camera cam;
+
+    public virtual void Start() {}
+
+    // Update is called once per frame
+    public virtual void Update() {
+        // Any touch phase counts, including a held finger, not only a new touch.
+        for (int a = 0; a < Input.touches.Length; a++) {
+            Touch b = new Touch();
+            b = Input.touches[a];
+            Ray d = new Ray();
+            d = cam.ScreenPointToRay(b.position);
+            RaycastHit g = new RaycastHit();
+            RaycastHit r = new RaycastHit();
+            r = g;
+            if (Physics.Raycast(d, out r, 1000f)) {
+                // A "sagagit" tag steps forward and a "solagit" tag steps back, and only while
+                // changing is 0.
+                if (r.collider.gameObject.tag == "sagagit" && this.garage_car_change.changing == 0) {
+
+                    this.garage_car_change.change_next();
+                }
+                if (r.collider.gameObject.tag == "solagit" && this.garage_car_change.changing == 0) {
+
+                    this.garage_car_change.change_back();
+                }
+            }
+        }
+    }
+
+    public virtual void Main() {}
+}
