@@ -17,7 +17,7 @@ public class finishcontroller : MonoBehaviour
 		if (((Component)otherObj).gameObject.tag == "fordfocus") {
 			Debug.Log ("finish");
 			GameObject.Find ("finish").gameObject.collider.enabled = false;
-			((AICar_Script)GameObject.Find ("/fordfocus").GetComponent (typeof(AICar_Script))).enabled = false;
+			((aicar_animation)GameObject.Find ("/fordfocus").GetComponent (typeof(aicar_animation))).enabled = false;
 		}
 	}
 	public virtual void Main (){}

@@ -79,5 +79,18 @@ public partial class game_baslangic_script : MonoBehaviour
 			playcamerasound = true;
 		}
 	}
+	/// <summary>
+	/// Records the rest offsets that camera_shake_effect jitters around, waits countdown seconds,
+	/// then shows the race HUD and starts the race.
+	/// </summary>
+	public virtual System.Collections.IEnumerator  gameStart (){
+		localposition_camera_x = transform.localPosition.x;
+		localposition_camera_y = transform.localPosition.y;
+		yield return new WaitForSeconds (countdown);
+		canvas.gameObject.SetActive (true);
+		canvas2.gameObject.SetActive (false);
+		readytogo = 1;
+		GameStart = 1;
+	}
 	public virtual void Main (){}
 }
