@@ -181,6 +181,7 @@ public class garage_car_change4 : MonoBehaviour
 			// Start compares the label with these object names, so renaming an object breaks the
 			// restore.
 			current.text = current_car.name;
+			corvette_anim.animation.Play();
 			yield return new WaitForSeconds(1f);
 			corvette_lights.SetActive(true);
 			changing = 0;
