@@ -286,7 +286,7 @@ namespace UnityEngine
 
         public static Color green => new Color(0, 1, 0, 1);
 
-        public override string ToString() => $"RGBA({r}, {g}, {b}, {a})";
+        public override string ToString() => FormattableString.Invariant($"RGBA({r}, {g}, {b}, {a})");
     }
 
     public class Texture : Object

@@ -12,7 +12,7 @@ namespace UnityEngine
 
         public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
 
-        public override string ToString() => $"({x:0.##}, {y:0.##})";
+        public override string ToString() => FormattableString.Invariant($"({x:0.##}, {y:0.##})");
     }
 
     public struct Vector3
@@ -33,7 +33,7 @@ namespace UnityEngine
 
         public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
 
-        public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
+        public override string ToString() => FormattableString.Invariant($"({x:0.##}, {y:0.##}, {z:0.##})");
     }
 
     public struct Quaternion
@@ -68,6 +68,6 @@ namespace UnityEngine
             return new Vector3(p.x, p.y, p.z);
         }
 
-        public override string ToString() => $"({x:0.###}, {y:0.###}, {z:0.###}, {w:0.###})";
+        public override string ToString() => FormattableString.Invariant($"({x:0.###}, {y:0.###}, {z:0.###}, {w:0.###})");
     }
 }
