@@ -43,15 +43,13 @@ namespace UnityEngine
 
         public void SetActive(bool value) => activeSelf = value;
 
-        public Component AddComponent(Type type)
+        Component AddComponent(Type type)
         {
             var component = (Component)Activator.CreateInstance(type);
             component.gameObject = this;
             components.Add(component);
             return component;
         }
-
-        public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
         public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
 
