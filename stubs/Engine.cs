@@ -92,6 +92,7 @@ namespace UnityEngine
         /// </summary>
         static void Step(float deltaTime)
         {
+            var triggers = Active<Collider>().Where(c => c.isTrigger).ToList();
             foreach (var body in Active<Rigidbody>())
             {
                 body.velocity = body.velocity * Math.Max(0, 1 - body.drag * deltaTime);
@@ -101,7 +102,7 @@ namespace UnityEngine
                 if (body.velocity.magnitude == 0) continue;
                 foreach (var own in body.gameObject.components.OfType<Collider>())
                 {
-                    foreach (var trigger in Active<Collider>().Where(c => c.isTrigger && c.enabled && c.gameObject != body.gameObject))
+                    foreach (var trigger in triggers.Where(c => c.enabled && c.gameObject != body.gameObject))
                     {
                         if (!own.enabled || !own.Overlaps(trigger)) touching.Remove((own, trigger));
                         else if (touching.Add((own, trigger)))

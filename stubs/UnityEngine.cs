@@ -43,12 +43,11 @@ namespace UnityEngine
 
         public void SetActive(bool value) => activeSelf = value;
 
-        Component AddComponent(Type type)
+        void AddComponent(Type type)
         {
             var component = (Component)Activator.CreateInstance(type);
             component.gameObject = this;
             components.Add(component);
-            return component;
         }
 
         public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
