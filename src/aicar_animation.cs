@@ -121,6 +121,7 @@ public class aicar_animation : MonoBehaviour
 		var waypointArray = ((UnityScript.Lang.Array)waypointContainer.GetComponentsInChildren(typeof(UnityEngine.Transform)));
 		waypoints = new UnityScript.Lang.Array(new GameObject [80]);
 		System.Int32 j = 0;
+		var found = new UnityScript.Lang.Array(new UnityEngine.Transform [0]);
 		
 		foreach (UnityEngine.Transform waypoint in waypointArray)
 {
@@ -128,12 +129,13 @@ public class aicar_animation : MonoBehaviour
 			
 			j++;
 		}
-		for (int i = 1; i < 11; i++) {
+		for (int i = 1; i < j; i++) {
 			if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(waypoints [i], waypointContainer.transform)) {
-				waypoints [((System.Int32)waypoints.length)] = waypoints [i];
+				found [((System.Int32)found.length)] = waypoints [i];
 				Debug.Log (waypoints [i]);
 			}
 		}
+		waypoints = found;
 	}
 	
 	public virtual void  NavigateTowardsWaypoint (){

@@ -77,6 +77,9 @@ public class RaceTests : SceneTest
         Assert.Equal(1, driver.currentWaypoint);
         Assert.True(Named("fordfocus").transform.position.z > 30 * 1 - 20);
         Assert.Equal(0f, driver.FrontLeftWheel.steerAngle);
+        Run("wait 6.7");
+        Assert.Equal(0, driver.currentWaypoint);
+        Assert.False(float.IsNaN(driver.FrontLeftWheel.steerAngle));
     }
 
     [Fact]
