@@ -55,8 +55,7 @@ public class shift_gear_menu: MonoBehaviour {
     public AudioSource blowcan;
 
     /// <summary>
-    /// 1 while a left shift waits to restore its paddle. A right shift sets it and clears it within
-    /// the same call.
+    /// 1 while a shift waits to restore its paddle.
     /// </summary>
     public int changing;
 
@@ -87,17 +86,16 @@ public class shift_gear_menu: MonoBehaviour {
             blowcan.Play();
             vites_ileri = 1;
             engine_rpm_vitest_ileri = 1;
-            // wait is a plain call, not a coroutine, so the images swap back within the same
-            // frame.
-            wait();
+            StartCoroutine_Auto(wait());
         }
     }
 
     /// <summary>
-    /// Puts the right paddle back to rest, clears sagvitesray's locker2 and count, and ends the
-    /// busy state.
+    /// Once the frame has drawn the pressed image, puts the right paddle back to rest, clears
+    /// sagvitesray's locker2 and count, and ends the busy state.
     /// </summary>
-    public virtual void wait() {
+    public virtual IEnumerator wait() {
+        yield return new WaitForEndOfFrame();
         ((GameObject.Find("/Canvas/sagvitesgeri").GetComponent(typeof(RawImage))) as RawImage).rectTransform.anchoredPosition = new Vector2(((GameObject.Find("/Canvas/sagvitesgeri").GetComponent(typeof(RawImage))) as RawImage).rectTransform.anchoredPosition.x, -100);
         ((GameObject.Find("/Canvas/sagvites").GetComponent(typeof(RawImage))) as RawImage).rectTransform.anchoredPosition = pos_ileri;
         ((GameObject.Find("/Canvas/sagvites").GetComponent(typeof(sagvitesray))) as sagvitesray).locker2 = 0;

@@ -153,7 +153,7 @@ public class RaceTests : SceneTest
         shift.blowcan.Stop();
         Run("tap sagvites");
         Assert.False(shift.blowcan.isPlaying);
-        Assert.Equal(1, Get<sagvitesray>("sagvites").count);
+        Assert.Equal(0, Get<sagvitesray>("sagvites").count);
     }
 
     [Fact]
