@@ -60,7 +60,7 @@ public class aicar_animation : MonoBehaviour
 	public virtual void  FixedUpdate (){
 		// Metres per second times 2.237 gives miles per hour; 10 m/s reads about 22.4.
 		float speedValue = rigidbody.velocity.magnitude * 2.237f;
-		gameObject.transform.gameObject.rigidbody.AddForce (Vector3.forward * 10);
+		rigidbody.AddForce (Vector3.forward * 10);
 		Debug.Log ("here");
 		// Drag rises with speed: at 60 m/s with speedLimit 1200 it is 0.05.
 		rigidbody.drag = rigidbody.velocity.magnitude / speedLimit;
@@ -96,7 +96,7 @@ public class aicar_animation : MonoBehaviour
 		int AppropriateGear;
 		if ((EngineRPM >= MaxEngineRPM)) {
 			 AppropriateGear = CurrentGear;
-			for (int i = 0; i < UnityScript.Lang.Extensions.get_length(GearRatio); i++) {
+			for (int i = 0; i < GearRatio.Length; i++) {
 				if ((FrontLeftWheel.rpm * GearRatio [i] < MaxEngineRPM)) {
 					 AppropriateGear = i;
 					break;
@@ -106,7 +106,7 @@ public class aicar_animation : MonoBehaviour
 		}
 		if ((EngineRPM <= MinEngineRPM)) {
 			 AppropriateGear = CurrentGear;
-			for (int j = UnityScript.Lang.Extensions.get_length(GearRatio) - 1; j >= 0; j += -1) {
+			for (int j = GearRatio.Length - 1; j >= 0; j += -1) {
 				if ((FrontLeftWheel.rpm * GearRatio [j] > MinEngineRPM)) {
 					 AppropriateGear = j;
 					break;
@@ -118,20 +118,20 @@ public class aicar_animation : MonoBehaviour
 	
 	public virtual void  GetWaypoints (){
 		// GetComponentsInChildren also returns the container's own transform.
-		var waypointArray = ((UnityScript.Lang.Array)waypointContainer.GetComponentsInChildren(typeof(UnityEngine.Transform)));
+		var waypointArray = waypointContainer.GetComponentsInChildren(typeof(Transform));
 		waypoints = new UnityScript.Lang.Array(new GameObject [80]);
-		System.Int32 j = 0;
-		var found = new UnityScript.Lang.Array(new UnityEngine.Transform [0]);
+		int j = 0;
+		var found = new UnityScript.Lang.Array(new Transform [0]);
 		
-		foreach (UnityEngine.Transform waypoint in waypointArray)
+		foreach (Transform waypoint in waypointArray)
 {
 			waypoints [j] = waypoint;
 			
 			j++;
 		}
 		for (int i = 1; i < j; i++) {
-			if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(waypoints [i], waypointContainer.transform)) {
-				found [((System.Int32)found.length)] = waypoints [i];
+			if ((Transform)waypoints [i] != waypointContainer.transform) {
+				found [found.length] = waypoints [i];
 				Debug.Log (waypoints [i]);
 			}
 		}
@@ -139,10 +139,10 @@ public class aicar_animation : MonoBehaviour
 	}
 	
 	public virtual void  NavigateTowardsWaypoint (){
-		var wp = ((string)(Boo.Lang.Runtime.RuntimeServices.op_Addition((currentWaypoint + ""), "deneme")));
+		var wp = currentWaypoint + "deneme";
 		Debug.Log (wp);
 		Vector3 relativeWaypointPosition = default(Vector3);
-		UnityEngine.Vector3 position = default(UnityEngine.Vector3);
+		Vector3 position = default(Vector3);
 		if (currentWaypoint <= 10) {
 			// The target is found by name, so scene objects must be named container2/waypoint0 to
 			// waypoint10.

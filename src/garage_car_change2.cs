@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine.UI;
-using UnityScript.Lang;
 
 /// <summary>
 /// Shows one car of five at a time. Indexes 0 to 4 map to impreza, mazdarx8, pontiac, honda_s2000
@@ -66,10 +64,6 @@ public class garage_car_change2 : MonoBehaviour
 
 	public GameObject silindir;
 
-	public garage_car_change2()
-	{
-	}
-
 	public virtual IEnumerator Start()
 	{
 		changing = 0;
@@ -84,29 +78,29 @@ public class garage_car_change2 : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 		// "New Text" is the default content of a new UI Text. While the label still holds it, no
 		// car is shown.
-		if (!(RuntimeServices.EqualityOperator(current.text, "New Text")))
+		if (current.text != "New Text")
 		{
-			if (RuntimeServices.EqualityOperator(current.text, "impreza"))
+			if (current.text == "impreza")
 			{
 				changing = 1;
 				StartCoroutine_Auto(change(0));
 			}
-			else if (RuntimeServices.EqualityOperator(current.text, "mazdarx8"))
+			else if (current.text == "mazdarx8")
 			{
 				changing = 1;
 				StartCoroutine_Auto(change(1));
 			}
-			else if (RuntimeServices.EqualityOperator(current.text, "pontiac"))
+			else if (current.text == "pontiac")
 			{
 				changing = 1;
 				StartCoroutine_Auto(change(2));
 			}
-			else if (RuntimeServices.EqualityOperator(current.text, "honda_s2000"))
+			else if (current.text == "honda_s2000")
 			{
 				changing = 1;
 				StartCoroutine_Auto(change(3));
 			}
-			else if (RuntimeServices.EqualityOperator(current.text, "bmw_e36"))
+			else if (current.text == "bmw_e36")
 			{
 				changing = 1;
 				StartCoroutine_Auto(change(4));
@@ -172,7 +166,7 @@ public class garage_car_change2 : MonoBehaviour
 			honda_s2000_lights.SetActive(false);
 			bmw_e36_lights.SetActive(false);
 		}
-		if (RuntimeServices.EqualityOperator(car_no, 0))
+		if (car_no == 0)
 		{
 			impreza.gameObject.SetActive(true);
 			(silindir.GetComponent("garage_car_turn") as MonoBehaviour).enabled = true;
@@ -186,7 +180,7 @@ public class garage_car_change2 : MonoBehaviour
 			impreza_lights.SetActive(true);
 			changing = 0;
 		}
-		if (RuntimeServices.EqualityOperator(car_no, 1))
+		if (car_no == 1)
 		{
 			mazdarx8.gameObject.SetActive(true);
 			(silindir.GetComponent("garage_car_turn") as MonoBehaviour).enabled = true;
@@ -198,7 +192,7 @@ public class garage_car_change2 : MonoBehaviour
 			mazdarx8_lights.SetActive(true);
 			changing = 0;
 		}
-		if (RuntimeServices.EqualityOperator(car_no, 2))
+		if (car_no == 2)
 		{
 			pontiac.gameObject.SetActive(true);
 			(silindir.GetComponent("garage_car_turn") as MonoBehaviour).enabled = true;
@@ -210,7 +204,7 @@ public class garage_car_change2 : MonoBehaviour
 			pontiac_lights.SetActive(true);
 			changing = 0;
 		}
-		if (RuntimeServices.EqualityOperator(car_no, 3))
+		if (car_no == 3)
 		{
 			honda_s2000.gameObject.SetActive(true);
 			(silindir.GetComponent("garage_car_turn") as MonoBehaviour).enabled = true;
@@ -222,7 +216,7 @@ public class garage_car_change2 : MonoBehaviour
 			honda_s2000_lights.SetActive(true);
 			changing = 0;
 		}
-		if (RuntimeServices.EqualityOperator(car_no, 4))
+		if (car_no == 4)
 		{
 			bmw_e36.gameObject.SetActive(true);
 			(silindir.GetComponent("garage_car_turn") as MonoBehaviour).enabled = true;

@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine.UI;
-using UnityScript.Lang;
 
 /// <summary>
 /// Shows one car of five at a time. Indexes 0 to 4 map to mith_eclipse, vw_scirocco, nissan350z,
@@ -66,10 +64,6 @@ public class garage_car_change3 : MonoBehaviour
 
 	public GameObject silindir;
 
-	public garage_car_change3()
-	{
-	}
-
 	public virtual IEnumerator Start()
 	{
 		changing = 0;
@@ -84,29 +78,29 @@ public class garage_car_change3 : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 		// "New Text" is a new UI Text's default content. If the label still holds it, nothing is
 		// selected and no car appears.
-		if (!(RuntimeServices.EqualityOperator(current.text, "New Text")))
+		if (current.text != "New Text")
 		{
-			if (RuntimeServices.EqualityOperator(current.text, "mith_eclipse"))
+			if (current.text == "mith_eclipse")
 			{
 				changing = 1;
 				StartCoroutine_Auto(change(0));
 			}
-			else if (RuntimeServices.EqualityOperator(current.text, "vw_scirocco"))
+			else if (current.text == "vw_scirocco")
 			{
 				changing = 1;
 				StartCoroutine_Auto(change(1));
 			}
-			else if (RuntimeServices.EqualityOperator(current.text, "nissan350z"))
+			else if (current.text == "nissan350z")
 			{
 				changing = 1;
 				StartCoroutine_Auto(change(2));
 			}
-			else if (RuntimeServices.EqualityOperator(current.text, "mercedes_benz"))
+			else if (current.text == "mercedes_benz")
 			{
 				changing = 1;
 				StartCoroutine_Auto(change(3));
 			}
-			else if (RuntimeServices.EqualityOperator(current.text, "mazdarx7"))
+			else if (current.text == "mazdarx7")
 			{
 				changing = 1;
 				StartCoroutine_Auto(change(4));
@@ -173,7 +167,7 @@ public class garage_car_change3 : MonoBehaviour
 			mercedes_benz_lights.SetActive(false);
 			mazdarx7_lights.SetActive(false);
 		}
-		if (RuntimeServices.EqualityOperator(car_no, 0))
+		if (car_no == 0)
 		{
 			mith_eclipse.gameObject.SetActive(true);
 			(silindir.GetComponent("garage_car_turn") as MonoBehaviour).enabled = true;
@@ -186,7 +180,7 @@ public class garage_car_change3 : MonoBehaviour
 			mith_eclipse_lights.SetActive(true);
 			changing = 0;
 		}
-		if (RuntimeServices.EqualityOperator(car_no, 1))
+		if (car_no == 1)
 		{
 			vw_scirocco.gameObject.SetActive(true);
 			(silindir.GetComponent("garage_car_turn") as MonoBehaviour).enabled = true;
@@ -198,7 +192,7 @@ public class garage_car_change3 : MonoBehaviour
 			vw_scirocco_lights.SetActive(true);
 			changing = 0;
 		}
-		if (RuntimeServices.EqualityOperator(car_no, 2))
+		if (car_no == 2)
 		{
 			nissan350z.gameObject.SetActive(true);
 			(silindir.GetComponent("garage_car_turn") as MonoBehaviour).enabled = true;
@@ -210,7 +204,7 @@ public class garage_car_change3 : MonoBehaviour
 			nissan350z_lights.SetActive(true);
 			changing = 0;
 		}
-		if (RuntimeServices.EqualityOperator(car_no, 3))
+		if (car_no == 3)
 		{
 			mercedes_benz.gameObject.SetActive(true);
 			(silindir.GetComponent("garage_car_turn") as MonoBehaviour).enabled = true;
@@ -222,7 +216,7 @@ public class garage_car_change3 : MonoBehaviour
 			mercedes_benz_lights.SetActive(true);
 			changing = 0;
 		}
-		if (RuntimeServices.EqualityOperator(car_no, 4))
+		if (car_no == 4)
 		{
 			mazdarx7.gameObject.SetActive(true);
 			(silindir.GetComponent("garage_car_turn") as MonoBehaviour).enabled = true;

@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine.UI;
-using UnityScript.Lang;
 
 /// <summary>
 /// Shows one car of five at a time. Indexes 0 to 4 map to corvette, aston_martin_v8, bmw, skyline
@@ -66,10 +64,6 @@ public class garage_car_change4 : MonoBehaviour
 
 	public GameObject silindir;
 
-	public garage_car_change4()
-	{
-	}
-
 	public virtual IEnumerator Start()
 	{
 		changing = 0;
@@ -84,29 +78,29 @@ public class garage_car_change4 : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 		// "New Text" is what a new UI Text holds by default. In that case no car is chosen and
 		// none is shown.
-		if (!(RuntimeServices.EqualityOperator(current.text, "New Text")))
+		if (current.text != "New Text")
 		{
-			if (RuntimeServices.EqualityOperator(current.text, "corvette"))
+			if (current.text == "corvette")
 			{
 				changing = 1;
 				StartCoroutine_Auto(change(0));
 			}
-			else if (RuntimeServices.EqualityOperator(current.text, "aston_martin_v8"))
+			else if (current.text == "aston_martin_v8")
 			{
 				changing = 1;
 				StartCoroutine_Auto(change(1));
 			}
-			else if (RuntimeServices.EqualityOperator(current.text, "bmw"))
+			else if (current.text == "bmw")
 			{
 				changing = 1;
 				StartCoroutine_Auto(change(2));
 			}
-			else if (RuntimeServices.EqualityOperator(current.text, "skyline"))
+			else if (current.text == "skyline")
 			{
 				changing = 1;
 				StartCoroutine_Auto(change(3));
 			}
-			else if (RuntimeServices.EqualityOperator(current.text, "audi_r8"))
+			else if (current.text == "audi_r8")
 			{
 				changing = 1;
 				StartCoroutine_Auto(change(4));
@@ -172,7 +166,7 @@ public class garage_car_change4 : MonoBehaviour
 			skyline_lights.SetActive(false);
 			audi_r8_lights.SetActive(false);
 		}
-		if (RuntimeServices.EqualityOperator(car_no, 0))
+		if (car_no == 0)
 		{
 			corvette.gameObject.SetActive(true);
 			(silindir.GetComponent("garage_car_turn") as MonoBehaviour).enabled = true;
@@ -186,7 +180,7 @@ public class garage_car_change4 : MonoBehaviour
 			corvette_lights.SetActive(true);
 			changing = 0;
 		}
-		if (RuntimeServices.EqualityOperator(car_no, 1))
+		if (car_no == 1)
 		{
 			aston_martin_v8.gameObject.SetActive(true);
 			(silindir.GetComponent("garage_car_turn") as MonoBehaviour).enabled = true;
@@ -198,7 +192,7 @@ public class garage_car_change4 : MonoBehaviour
 			aston_martin_v8_lights.SetActive(true);
 			changing = 0;
 		}
-		if (RuntimeServices.EqualityOperator(car_no, 2))
+		if (car_no == 2)
 		{
 			bmw.gameObject.SetActive(true);
 			(silindir.GetComponent("garage_car_turn") as MonoBehaviour).enabled = true;
@@ -210,7 +204,7 @@ public class garage_car_change4 : MonoBehaviour
 			bmw_lights.SetActive(true);
 			changing = 0;
 		}
-		if (RuntimeServices.EqualityOperator(car_no, 3))
+		if (car_no == 3)
 		{
 			skyline.gameObject.SetActive(true);
 			(silindir.GetComponent("garage_car_turn") as MonoBehaviour).enabled = true;
@@ -222,7 +216,7 @@ public class garage_car_change4 : MonoBehaviour
 			skyline_lights.SetActive(true);
 			changing = 0;
 		}
-		if (RuntimeServices.EqualityOperator(car_no, 4))
+		if (car_no == 4)
 		{
 			audi_r8.gameObject.SetActive(true);
 			(silindir.GetComponent("garage_car_turn") as MonoBehaviour).enabled = true;

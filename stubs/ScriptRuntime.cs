@@ -1,19 +1,8 @@
-// Stand-in for the engine's script runtime that the scripts converted from UnityScript still call
-// (Boo.Lang.Runtime and UnityScript.Lang); no registry serves either. Only the members called.
+// Stand-in for the engine's script runtime's list, UnityScript.Lang.Array, that the computer car's
+// script, converted from UnityScript, still uses; no registry serves it. Only the members called.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-
-namespace Boo.Lang.Runtime
-{
-    public static class RuntimeServices
-    {
-        /// <summary>Numbers and strings by value, other objects by reference.</summary>
-        public static bool EqualityOperator(object lhs, object rhs) => Equals(lhs, rhs);
-
-        public static string op_Addition(string lhs, string rhs) => lhs + rhs;
-    }
-}
 
 namespace UnityScript.Lang
 {
@@ -23,8 +12,6 @@ namespace UnityScript.Lang
         readonly List<object> items;
 
         public Array(IEnumerable items) { this.items = new List<object>(items.Cast<object>()); }
-
-        public static explicit operator Array(System.Array items) => new Array(items);
 
         public int length => items.Count;
 
@@ -39,10 +26,5 @@ namespace UnityScript.Lang
         }
 
         public IEnumerator GetEnumerator() => items.GetEnumerator();
-    }
-
-    public static class Extensions
-    {
-        public static int get_length(System.Array array) => array.Length;
     }
 }
