@@ -27,8 +27,8 @@ public class camera_shake_effect : MonoBehaviour
 	/// such frame and is never lowered here.
 	/// </summary>
 	public virtual void  Update (){
-		if ((((game_baslangic_script)(transform.GetComponent (typeof(game_baslangic_script))))).GameStart == 1) {
-			speed = ((int)(transform.gameObject.rigidbody.velocity.magnitude));
+		if (((game_baslangic_script)transform.GetComponent (typeof(game_baslangic_script))).GameStart == 1) {
+			speed = (int)rigidbody.velocity.magnitude;
 			if ((speed > 20)) {
 				shakeAmount += 0.4f;
 				shakeEffect ();

@@ -14,12 +14,12 @@ public class continue_button_clicked : MonoBehaviour
 	/// </summary>
 	public virtual void  Update (){
 		int i =  0;
-		while ( i < ((System.Array)Input.touches).Length) {
+		while ( i < Input.touches.Length) {
 			Touch t = Input.touches [i];
 			Ray ray = Camera.main.ScreenPointToRay (t.position);
 			RaycastHit hit = new RaycastHit ();
 			if (Physics.Raycast (ray, out hit, 1000)) {
-				if (((Component)hit.collider).gameObject == ((Component)this).gameObject) {
+				if (hit.collider.gameObject == gameObject) {
 					TouchPhase touchPhase = t.phase;
 					if (touchPhase == TouchPhase.Began) {
 						az = 1;

@@ -14,9 +14,9 @@ public class finishcontroller : MonoBehaviour
 	/// is disabled.
 	/// </summary>
 	public virtual void  OnTriggerEnter ( Collider otherObj  ){
-		if (((Component)otherObj).gameObject.tag == "fordfocus") {
+		if (otherObj.gameObject.tag == "fordfocus") {
 			Debug.Log ("finish");
-			GameObject.Find ("finish").gameObject.collider.enabled = false;
+			GameObject.Find ("finish").collider.enabled = false;
 			((aicar_animation)GameObject.Find ("/fordfocus").GetComponent (typeof(aicar_animation))).enabled = false;
 		}
 	}

@@ -37,7 +37,7 @@ public partial class game_baslangic_script : MonoBehaviour
 	/// Awake starts the intro camera animation before any Start runs.
 	/// </summary>
 	public virtual void  Awake (){
-		((Component)Camera.main).animation.Play ();
+		Camera.main.animation.Play ();
 		playcamerasound = true;
 	}
 	
@@ -49,19 +49,19 @@ public partial class game_baslangic_script : MonoBehaviour
 	public virtual void  Update (){
 		// Runs once when the intro ends. It sets the fixed start pose and a 340 far plane, turns
 		// on NoiseAndGrain and starts gameStart.
-		if (!((Component)Camera.main).animation.isPlaying && starter) {
-			((Behaviour)((Camera.main.GetComponent ("NoiseAndGrain")) as MonoBehaviour)).enabled = true;
-			((Component)(Transform)((Component)Camera.main).GetComponent (typeof(Transform))).transform.position = new Vector3(237.1f, 4.57f, 936.83f);
-			((Component)(Transform)((Component)Camera.main).GetComponent (typeof(Transform))).transform.rotation = Quaternion.Euler (20.68f, 90f, 0);
+		if (!Camera.main.animation.isPlaying && starter) {
+			(Camera.main.GetComponent ("NoiseAndGrain") as MonoBehaviour).enabled = true;
+			Camera.main.transform.position = new Vector3(237.1f, 4.57f, 936.83f);
+			Camera.main.transform.rotation = Quaternion.Euler (20.68f, 90f, 0);
 			Camera.main.far = 340f;
 			StartCoroutine_Auto (gameStart ());
 			starter = false;
 		}
 		// NoiseAndGrain stays on about 0.3 s after the intro, then end stops this block.
 		if ((!starter) && end) {
-			count += (Time.deltaTime);
+			count += Time.deltaTime;
 			if ((count > 0.3f)) {
-				((Behaviour)((Camera.main.GetComponent ("NoiseAndGrain")) as MonoBehaviour)).enabled = false;
+				(Camera.main.GetComponent ("NoiseAndGrain") as MonoBehaviour).enabled = false;
 				end = false;
 			}
 		}

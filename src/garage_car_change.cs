@@ -117,12 +117,12 @@ public class garage_car_change : MonoBehaviour
 	/// </summary>
 	public virtual void  change_next (){
 		changing = 1;
-		((Component)transform).audio.Play ();
-		var temp = ((int)(current_car_no + 1));
-		if ((((int)temp) > 4)) {
+		transform.audio.Play ();
+		var temp = current_car_no + 1;
+		if (temp > 4) {
 			temp = 0;
 		}
-		StartCoroutine_Auto (change ((int)temp));
+		StartCoroutine_Auto (change (temp));
 	}
 	
 	/// <summary>
@@ -130,12 +130,12 @@ public class garage_car_change : MonoBehaviour
 	/// </summary>
 	public virtual void  change_back (){
 		changing = 1;
-		((Component)transform).audio.Play ();
+		transform.audio.Play ();
 		var temp = current_car_no - 1;
-		if ((((int)temp) < 0)) {
+		if (temp < 0) {
 			temp = 4;
 		}
-		StartCoroutine_Auto (change ((int)temp));
+		StartCoroutine_Auto (change (temp));
 	}
 	
 	/// <summary>
@@ -145,9 +145,9 @@ public class garage_car_change : MonoBehaviour
 	public virtual IEnumerator  change ( int car_no  ){
 		// On the first call no car is shown, so nothing is hidden. Turning on silindir is paused
 		// while cars swap.
-		if (((Object)current_car) != ((Object)null)) {
-			((Behaviour)((silindir.GetComponent ("garage_car_turn")) as MonoBehaviour)).enabled = false;
-			((Component)current_car).gameObject.SetActive (false);
+		if (current_car != null) {
+			(silindir.GetComponent ("garage_car_turn") as MonoBehaviour).enabled = false;
+			current_car.gameObject.SetActive (false);
 			fordfocus_lights.SetActive (false);
 			impala_lights.SetActive (false);
 			charger_1973_lights.SetActive (false);
@@ -155,35 +155,35 @@ public class garage_car_change : MonoBehaviour
 			peugeot_rcz_lights.SetActive (false);
 		}
 		if ((car_no == 0)) {
-			((Component)fordfocus).gameObject.SetActive (true);
-			((Behaviour)((silindir.GetComponent ("garage_car_turn")) as MonoBehaviour)).enabled = true;
+			fordfocus.gameObject.SetActive (true);
+			(silindir.GetComponent ("garage_car_turn") as MonoBehaviour).enabled = true;
 			current_car = fordfocus;
-			current_car_no = ((int)no_fordfocus);
+			current_car_no = no_fordfocus;
 			// Start compares this name with fixed strings, so the car objects must be named
 			// fordfocus, impala, charger_1973, golf_4 and peugeot_rcz.
-			current.text = (((Object)current_car).name);
+			current.text = current_car.name;
 			fordfocus_anim.animation.Play ();
 			yield return new WaitForSeconds (1.0f);
 			fordfocus_lights.SetActive (true);
 			changing = 0;
 		}
 		if ((car_no == 1)) {
-			((Component)impala).gameObject.SetActive (true);
-			((Behaviour)((silindir.GetComponent ("garage_car_turn")) as MonoBehaviour)).enabled = true;
+			impala.gameObject.SetActive (true);
+			(silindir.GetComponent ("garage_car_turn") as MonoBehaviour).enabled = true;
 			current_car = impala;
-			current_car_no = ((int)no_impala);
-			current.text = (((Object)current_car).name);
+			current_car_no = no_impala;
+			current.text = current_car.name;
 			impala_anim.animation.Play ();
 			yield return new WaitForSeconds (1.0f);
 			impala_lights.SetActive (true);
 			changing = 0;
 		}
 		if ((car_no == 2)) {
-			((Component)charger_1973).gameObject.SetActive (true);
-			((Behaviour)((silindir.GetComponent ("garage_car_turn")) as MonoBehaviour)).enabled = true;
+			charger_1973.gameObject.SetActive (true);
+			(silindir.GetComponent ("garage_car_turn") as MonoBehaviour).enabled = true;
 			current_car = charger_1973;
-			current_car_no = ((int)no_charger_1973);
-			current.text = (((Object)current_car).name);
+			current_car_no = no_charger_1973;
+			current.text = current_car.name;
 			charger_1973_anim.animation.Play ();
 			yield return new WaitForSeconds (1.0f);
 			charger_1973_lights.SetActive (true);
@@ -191,22 +191,22 @@ public class garage_car_change : MonoBehaviour
 			
 		}
 		if ((car_no == 3)) {
-			((Component)golf_4).gameObject.SetActive (true);
-			((Behaviour)((silindir.GetComponent ("garage_car_turn")) as MonoBehaviour)).enabled = true;
+			golf_4.gameObject.SetActive (true);
+			(silindir.GetComponent ("garage_car_turn") as MonoBehaviour).enabled = true;
 			current_car = golf_4;
-			current_car_no = ((int)no_golf_4);
-			current.text = (((Object)current_car).name);
+			current_car_no = no_golf_4;
+			current.text = current_car.name;
 			golf_4_anim.animation.Play ();
 			yield return new WaitForSeconds (1.0f);
 			golf_4_lights.SetActive (true);
 			changing = 0;
 		}
 		if ((car_no == 4)) {
-			((Component)peugeot_rcz).gameObject.SetActive (true);
-			((Behaviour)((silindir.GetComponent ("garage_car_turn")) as MonoBehaviour)).enabled = true;
+			peugeot_rcz.gameObject.SetActive (true);
+			(silindir.GetComponent ("garage_car_turn") as MonoBehaviour).enabled = true;
 			current_car = peugeot_rcz;
-			current_car_no = ((int)no_peugeot_rcz);
-			current.text = (((Object)current_car).name);
+			current_car_no = no_peugeot_rcz;
+			current.text = current_car.name;
 			peugeot_rcz_anim.animation.Play ();
 			yield return new WaitForSeconds (1.0f);
 			peugeot_rcz_lights.SetActive (true);
