@@ -11,25 +11,19 @@ public class menu_garage_touch: MonoBehaviour {
         // Casts a ray from the main camera, up to 1000 units. A touch that begins on this object's
         // own collider loads scene 5.
         for (int a = 0; a < Input.touches.Length; a++) {
-            Touch b = new Touch();
-            b = Input.touches[a];
-            Ray d = new Ray();
-            d = Camera.main.ScreenPointToRay(b.position);
-            RaycastHit g = new RaycastHit();
-            RaycastHit r = new RaycastHit();
-            r = g;
+            Touch touch = Input.touches[a];
+            Ray ray = Camera.main.ScreenPointToRay(touch.position);
+            RaycastHit hit;
             // Only the first collider along the ray counts, so anything in front of the button
             // blocks the tap.
-            if (Physics.Raycast(d, out r, 1000f)) {
-                if (r.collider.gameObject == gameObject) {
-                    TouchPhase s = b.phase;
-                    if (s == TouchPhase.Began) {
+            if (Physics.Raycast(ray, out hit, 1000f)) {
+                if (hit.collider.gameObject == gameObject) {
+                    if (touch.phase == TouchPhase.Began) {
 
                         garage_button_clicked = 1;
                         transform.renderer.material.color = Color.green;
                         Application.LoadLevel(5);
                     }
-                    else {}
                 }
             }
         }

@@ -23,17 +23,12 @@ public class menu_play_touch: MonoBehaviour {
         // Rays come from cam, not the main camera. A touch that begins on this button plays its
         // sound, shows the loading image and loads scene 2.
         for (int a = 0; a < Input.touches.Length; a++) {
-            Touch b = new Touch();
-            b = Input.touches[a];
-            Ray d = new Ray();
-            d = cam.ScreenPointToRay(b.position);
-            RaycastHit g = new RaycastHit();
-            RaycastHit r = new RaycastHit();
-            r = g;
-            if (Physics.Raycast(d, out r, 1000f)) {
-                if (r.collider.gameObject == gameObject) {
-                    TouchPhase s = b.phase;
-                    if (s == TouchPhase.Began) {
+            Touch touch = Input.touches[a];
+            Ray ray = cam.ScreenPointToRay(touch.position);
+            RaycastHit hit;
+            if (Physics.Raycast(ray, out hit, 1000f)) {
+                if (hit.collider.gameObject == gameObject) {
+                    if (touch.phase == TouchPhase.Began) {
 
                         // Needs an AudioSource on this object.
                         transform.audio.Play();
@@ -41,7 +36,6 @@ public class menu_play_touch: MonoBehaviour {
                         loading.gameObject.SetActive(true);
                         Application.LoadLevel(2);
                     }
-                    else {}
                 }
             }
         }

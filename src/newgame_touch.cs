@@ -11,23 +11,17 @@ public class newgame_touch: MonoBehaviour {
         // Rays come from the main camera. A touch that begins on this object's collider loads
         // scene 1.
         for (int a = 0; a < Input.touches.Length; a++) {
-            Touch b = new Touch();
-            b = Input.touches[a];
-            Ray d = new Ray();
-            d = Camera.main.ScreenPointToRay(b.position);
-            RaycastHit g = new RaycastHit();
-            RaycastHit r = new RaycastHit();
-            r = g;
-            if (Physics.Raycast(d, out r, 1000f)) {
-                if (r.collider.gameObject == gameObject) {
-                    TouchPhase s = b.phase;
-                    if (s == TouchPhase.Began) {
+            Touch touch = Input.touches[a];
+            Ray ray = Camera.main.ScreenPointToRay(touch.position);
+            RaycastHit hit;
+            if (Physics.Raycast(ray, out hit, 1000f)) {
+                if (hit.collider.gameObject == gameObject) {
+                    if (touch.phase == TouchPhase.Began) {
 
                         // The flag is set just before the scene load.
                         newgame_button_clicked = 1;
                         Application.LoadLevel(1);
                     }
-                    else {}
                 }
             }
         }

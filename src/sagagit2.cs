@@ -14,21 +14,17 @@ public class sagagit2: MonoBehaviour {
     public virtual void Update() {
         // Any touch phase counts, including a held finger, not only a new touch.
         for (int a = 0; a < Input.touches.Length; a++) {
-            Touch b = new Touch();
-            b = Input.touches[a];
-            Ray d = new Ray();
-            d = cam.ScreenPointToRay(b.position);
-            RaycastHit g = new RaycastHit();
-            RaycastHit r = new RaycastHit();
-            r = g;
-            if (Physics.Raycast(d, out r, 1000f)) {
+            Touch touch = Input.touches[a];
+            Ray ray = cam.ScreenPointToRay(touch.position);
+            RaycastHit hit;
+            if (Physics.Raycast(ray, out hit, 1000f)) {
                 // A "sagagit" tag steps forward and a "solagit" tag steps back, and only while
                 // changing is 0.
-                if (r.collider.gameObject.tag == "sagagit" && this.garage_car_change2.changing == 0) {
+                if (hit.collider.gameObject.tag == "sagagit" && this.garage_car_change2.changing == 0) {
 
                     this.garage_car_change2.change_next();
                 }
-                if (r.collider.gameObject.tag == "solagit" && this.garage_car_change2.changing == 0) {
+                if (hit.collider.gameObject.tag == "solagit" && this.garage_car_change2.changing == 0) {
 
                     this.garage_car_change2.change_back();
                 }

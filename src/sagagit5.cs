@@ -15,21 +15,17 @@ public class sagagit5: MonoBehaviour {
         // Any touch phase counts. A held finger steps again each time change clears changing,
         // about once a second.
         for (int a = 0; a < Input.touches.Length; a++) {
-            Touch b = new Touch();
-            b = Input.touches[a];
-            Ray d = new Ray();
-            d = cam.ScreenPointToRay(b.position);
-            RaycastHit g = new RaycastHit();
-            RaycastHit r = new RaycastHit();
-            r = g;
-            if (Physics.Raycast(d, out r, 1000f)) {
+            Touch touch = Input.touches[a];
+            Ray ray = cam.ScreenPointToRay(touch.position);
+            RaycastHit hit;
+            if (Physics.Raycast(ray, out hit, 1000f)) {
                 // change_next sets changing to 1 at once, so the "solagit" check and later touches
                 // in the same frame are skipped.
-                if (r.collider.gameObject.tag == "sagagit" && this.garage_car_change5.changing == 0) {
+                if (hit.collider.gameObject.tag == "sagagit" && this.garage_car_change5.changing == 0) {
 
                     this.garage_car_change5.change_next();
                 }
-                if (r.collider.gameObject.tag == "solagit" && this.garage_car_change5.changing == 0) {
+                if (hit.collider.gameObject.tag == "solagit" && this.garage_car_change5.changing == 0) {
 
                     this.garage_car_change5.change_back();
                 }

@@ -26,17 +26,13 @@ public class sagvitesray: MonoBehaviour {
     // Update is called once per frame
     public virtual void Update() {
         for (int a = 0; a < Input.touches.Length; a++) {
-            Touch b = new Touch();
-            b = Input.touches[a];
-            Ray d = new Ray();
-            d = cam.ScreenPointToRay(b.position);
-            RaycastHit g = new RaycastHit();
-            RaycastHit r = new RaycastHit();
-            r = g;
-            if (Physics.Raycast(d, out r, 1000f)) {
+            Touch touch = Input.touches[a];
+            Ray ray = cam.ScreenPointToRay(touch.position);
+            RaycastHit hit;
+            if (Physics.Raycast(ray, out hit, 1000f)) {
                 // Both locks must be 0. shift_gear_menu.wait clears locker2 again, and locker3 is
                 // cleared in Start.
-                if (r.collider.gameObject.tag == "sagvites" && this.shift_gear_menu.changing == 0 && locker2 == 0 && locker3 == 0) {
+                if (hit.collider.gameObject.tag == "sagvites" && this.shift_gear_menu.changing == 0 && locker2 == 0 && locker3 == 0) {
                     locker2 = 1;
                     locker3 = 1;
 
@@ -47,7 +43,7 @@ public class sagvitesray: MonoBehaviour {
                 }
                 // The left paddle has no lock of its own. changeToBackLeft refuses while changing
                 // is 1, which lasts about 0.2 seconds.
-                if (r.collider.gameObject.tag == "solvites" && this.shift_gear_menu.changing == 0) {
+                if (hit.collider.gameObject.tag == "solvites" && this.shift_gear_menu.changing == 0) {
 
                     this.shift_gear_menu.changeToBackLeft();
                 }
