@@ -21,7 +21,7 @@ public class GarageTests : SceneTest
 
     [Theory]
     [MemberData(nameof(CarSetNumbers))]
-    public void G_picks_the_labelled_car_lights_it_and_steps_with_the_arrows_and_back_button(int carSet)
+    public void Garage_picks_the_labelled_car_lights_it_and_steps_with_the_arrows_and_back_button(int carSet)
     {
         Open(carSet, Scenes.CarSets[carSet - 1][1]);
         Run("wait 0.04");

@@ -7,7 +7,7 @@ public class MenuTests : SceneTest
     public MenuTests() { Run("load 0"); }
 
     [Fact]
-    public void M1_new_game_loads_level_1()
+    public void New_game_loads_level_1()
     {
         var button = Get<newgame_touch>("newgame");
         Run("tap newgame");
@@ -16,7 +16,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void M2_play_plays_its_sound_shows_loading_and_loads_level_2()
+    public void Play_plays_its_sound_shows_loading_and_loads_level_2()
     {
         var sound = Get<AudioSource>("play");
         var loading = Named("loading");
@@ -31,7 +31,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void M3_garage_turns_green_and_loads_level_5()
+    public void Garage_turns_green_and_loads_level_5()
     {
         var look = Get<Renderer>("garage");
         Run("tap garage");
@@ -40,14 +40,14 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void M4_continue_loads_level_5()
+    public void Continue_loads_level_5()
     {
         Run("tap continue");
         Assert.Contains("level 5 loaded", output.ToString());
     }
 
     [Fact]
-    public void M5_quit_plays_its_sound_and_quits()
+    public void Quit_plays_its_sound_and_quits()
     {
         var sound = Get<AudioSource>("quit");
         Assert.False(Run("tap quit"));
@@ -56,7 +56,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void M6_player_settings_sets_the_first_run_flag()
+    public void Player_settings_sets_the_first_run_flag()
     {
         PlayerPrefs.SetInt("birinci", 0);
         Run("wait 0.02");
@@ -64,14 +64,14 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void M7_camera_takes_a_16_by_9_aspect()
+    public void Camera_takes_a_16_by_9_aspect()
     {
         Run("wait 0.02");
         Assert.Equal(16f / 9f, Get<Camera>("camera").aspect);
     }
 
     [Fact]
-    public void M8_denemem_shows_its_texture_and_a_new_one_the_next_frame()
+    public void Denemem_shows_its_texture_and_a_new_one_the_next_frame()
     {
         var image = Get<RawImage>("denemem");
         Run("wait 0.02");

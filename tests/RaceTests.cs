@@ -16,7 +16,7 @@ public class RaceTests : SceneTest
     void StartRace() => Run("wait 7.2");
 
     [Fact]
-    public void R1_intro_ends_in_the_start_pose_and_the_countdown_starts_the_race()
+    public void Intro_ends_in_the_start_pose_and_the_countdown_starts_the_race()
     {
         Run("wait 3.9");
         Assert.True(Get<Animation>("camera").isPlaying);
@@ -37,7 +37,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void R2_audiocontrol_plays_then_stops_the_camera_sound()
+    public void Audiocontrol_plays_then_stops_the_camera_sound()
     {
         var sound = Get<AudioSource>("camera");
         Run("wait 0.02", "click camera game_baslangic_script.audiocontrol");
@@ -47,7 +47,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void R3_camera_shakes_around_its_rest_offsets_only_above_speed_20_after_the_start()
+    public void Camera_shakes_around_its_rest_offsets_only_above_speed_20_after_the_start()
     {
         var camera = Named("camera").transform;
         Run("set camera Rigidbody.velocity 0 0 30", "wait 4.1");
@@ -65,7 +65,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void R4_computer_car_drives_to_the_waypoints_in_turn()
+    public void Computer_car_drives_to_the_waypoints_in_turn()
     {
         var driver = Get<aicar_animation>("fordfocus");
         Run("wait 0.5");
@@ -83,7 +83,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void R5_finish_stops_the_computer_car_once()
+    public void Finish_stops_the_computer_car_once()
     {
         var log = new StringWriter();
         var error = Console.Error;
@@ -96,7 +96,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void R6_right_paddle_blows_off_shifts_up_and_comes_back_to_rest()
+    public void Right_paddle_blows_off_shifts_up_and_comes_back_to_rest()
     {
         StartRace();
         Run("tap sagvites");
@@ -108,7 +108,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void R7_left_paddle_shows_the_pressed_image_plays_and_shifts_down()
+    public void Left_paddle_shows_the_pressed_image_plays_and_shifts_down()
     {
         StartRace();
         Run("tap solvites");
@@ -120,7 +120,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void R8_start_engine_resizes_its_button_to_50_by_50()
+    public void Start_engine_resizes_its_button_to_50_by_50()
     {
         Run("click startengine startengine.startengineclick");
         Assert.Equal(new Vector2(50, 50), ((RectTransform)Named("startengine").transform).sizeDelta);
