@@ -7,7 +7,7 @@ using System.Linq;
 namespace UnityScript.Lang
 {
     /// <summary>A list that grows when the item just past its end is set.</summary>
-    public class Array : IEnumerable
+    public class Array
     {
         readonly List<object> items;
 
@@ -24,7 +24,5 @@ namespace UnityScript.Lang
                 else items[index] = value;
             }
         }
-
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 }
